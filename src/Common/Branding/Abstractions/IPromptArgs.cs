@@ -1,0 +1,6 @@
+namespace AutomationManager.Common.Branding.Abstractions
+{
+    public interface IPromptArgs
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AutomationManager.Common.Branding
+{
+    public enum ButtonType
+    {
+    }
+}
