@@ -83,9 +83,10 @@ namespace AutomationManager.PromptPresenter.Controls
                 dt.UseNowPropertyChanged((bool)args.NewValue);
         }
 
-        private void UseNowPropertyChanged(bool commandParameter)
+        private void UseNowPropertyChanged(bool useNow)
         {
-
+            if (useNow)
+                Value = DateTime.Now;
         }
 
         public static readonly DependencyProperty CommandProperty = DependencyProperty.Register("Command", typeof(ICommand), typeof(AmDateTimePicker), new PropertyMetadata(null, CommandPropertyChanged));
