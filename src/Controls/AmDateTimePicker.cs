@@ -42,7 +42,7 @@ namespace AutomationManager.PromptPresenter.Controls
         /// <summary>
         /// Only Up and Down reach the base key handling; every other key is marked handled here.
         /// </summary>
-        protected override void OnPreviewKeyDown(System.Windows.Input.KeyEventArgs e)
+        protected override void OnPreviewKeyDown(KeyEventArgs e)
         {
             if (e.Key == Key.Up || e.Key == Key.Down)
             {
